@@ -1,0 +1,35 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class MenuMusicOff_Button : MonoBehaviour
+{
+	public GUISkin MusicOff;
+	
+	private int MusicNum;
+	private String Music;
+	
+	
+	public GameObject Sound_Button;
+	
+	
+	public GameObject MusicOff_Button;
+	public GameObject MusicOn_Button;
+
+	public virtual void OnGUI()
+	{
+	GUI.skin = MusicOff;
+
+	if(GUI.Button(new Rect(Screen.width/2-115.5F, Screen.height/2-33.5F,231,64),""))
+	  {
+		  if (PlayerPrefs.GetInt("Sound") == 0)
+			  Instantiate (Sound_Button, transform.position, transform.rotation);
+	      // Stores 0, which the other scripts read as music on.
+	      MusicNum = 0;
+          PlayerPrefs.SetInt("Music", MusicNum);
+			// Swaps the paired buttons so only the matching toggle stays visible.
+			MusicOff_Button.active = false;
+			MusicOn_Button.active = true;
+	  }
+	}
+}

@@ -1,0 +1,77 @@
+using UnityEngine;
+using System.Collections;
+using System;
+
+[Serializable]
+public class 主選單關卡判斷 : MonoBehaviour
+{
+	/// <summary>
+	/// Starts a fresh coroutine every frame; the first one to finish its 3-second wait loads a
+	/// scene.
+	/// </summary>
+	public virtual void Update()
+   {
+   StartCoroutine(gogogo());
+  	}
+	public virtual IEnumerator gogogo()
+	{
+	yield return new WaitForSeconds(3);
+   // Checks the highest chapter first: progress of 26, 21, 16, 11 or 6 picks scenes 0006 down to
+   // 0002, and anything less falls through to 0001.
+   if(PlayerPrefs.GetInt("Lv26Store3") == 1)
+   { 
+	   Application.LoadLevel("0006"); 
+   }
+   if(PlayerPrefs.GetInt("Lv26Store3") != 1)
+   { 
+	   gogogo2();
+   }
+	}
+	public virtual void gogogo2()
+	{
+   if(PlayerPrefs.GetInt("Lv21Store3") == 1)
+   { 
+	   Application.LoadLevel("0005"); 
+   }
+   if(PlayerPrefs.GetInt("Lv21Store3") != 1)
+   { 
+	   gogogo3();
+   }
+   }
+   public virtual void gogogo3()
+   {
+   if(PlayerPrefs.GetInt("Lv16Store3") == 1)
+   { 
+	   Application.LoadLevel("0004"); 
+   }
+   if(PlayerPrefs.GetInt("Lv16Store3") != 1)
+   { 
+	   gogogo4();
+   }
+    }
+    
+   public virtual void gogogo4()
+   {
+	   if(PlayerPrefs.GetInt("Lv11Store3") == 1)
+   { 
+	   Application.LoadLevel("0003"); 
+   }
+       if(PlayerPrefs.GetInt("Lv11Store3") != 1)
+   { 
+	   gogogo5();
+   }
+    }
+    
+    public virtual void gogogo5()
+   {
+       if(PlayerPrefs.GetInt("Lv06Store3") == 1)
+   { 
+	   Application.LoadLevel("0002"); 
+   }
+       if(PlayerPrefs.GetInt("Lv06Store3") != 1)
+   { 
+	   Application.LoadLevel("0001");
+   }
+       
+    }
+}
