@@ -19,7 +19,7 @@ public static class Scenes
 		{
 			for (int level = 1; level <= 10; level++)
 			{
-				Slot(level - 1 < 5 ? -1.5f : 1.5f, 3f - 1.5f * ((level - 1) % 5), level.ToString("000"), level == 1);
+				Slot(level <= 5 ? -1.5f : 1.5f, 3f - 1.5f * ((level - 1) % 5), level.ToString("000"), level == 1);
 			}
 		})));
 		var pages = new[] { typeof(Menu0002), typeof(Menu0003), typeof(Menu0004), typeof(Menu0005), typeof(Menu0006) };
@@ -47,6 +47,8 @@ public static class Scenes
 		}
 	}
 
+	// The scene's own scripts sit on the camera, which stays active: 背景音開關判斷 hides Sound_Game,
+	// and the controllers show Exit, so neither could sit on the object it switches.
 	private static void Level(int level)
 	{
 		var camera = Obj("Main Camera", null, typeof(Camera), typeof(GameController), typeof(GuiController), typeof(背景音開關判斷));

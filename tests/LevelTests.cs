@@ -187,7 +187,7 @@ public class LevelTests : Play
 		Assert.Equal((1, true, false), (Pref("Sound"), Shown("SoundOff_Button"), Shown("SoundOn_Button")));
 		Do(GameOn, "wait 1", "tap a_1(Clone)", "tap a_2(Clone)", "key Escape");
 		Assert.Equal("Score : 100", Host.Labels[0]);
-		Assert.Empty(Host.Objects.Where(o => o.name.StartsWith("Sound_") && o.name != "Sound_Game"));
+		Assert.DoesNotContain(Host.Objects, o => o.name.StartsWith("Sound_") && o.name != "Sound_Game");
 		Do(SoundButton);
 		Assert.Equal((0, 1), (Pref("Sound"), Count("Sound_Button(Clone)")));
 	}
