@@ -32,7 +32,7 @@ public static class Scenes
 					var number = slot.ToString("000");
 					foreach (var picture in new[] { "Cat", "CatNo", "Star0", "Star1", "Star2", "Star3" })
 					{
-						Obj("Menu_" + picture + "_" + number);
+						Obj("Menu_" + picture + "_" + number).active = picture == "CatNo" || picture == "Star0";
 					}
 					Slot(0f, 3f - 1.5f * (slot - 1), number, false);
 				}
@@ -81,7 +81,8 @@ public static class Scenes
 		Panel(("Exit_Button", typeof(Exit_Button)), ("GameOn_Button", typeof(GameOn_Button)), ("MusicOn_Button", typeof(MenuMusicOn_Button)), ("MusicOff_Button", typeof(MenuMusicOff_Button)));
 	}
 
-	// A level's Start and StartNo buttons at one spot; StartNo shows until the script says otherwise.
+	// A level's Start and StartNo buttons at one spot. A slot shows as locked until its script says
+	// otherwise.
 	private static void Slot(float x, float y, string number, bool open)
 	{
 		Button("Menu_Start_" + number, x, y).active = open;
