@@ -99,8 +99,8 @@ public class GuiController : MonoBehaviour
 				Star001.active = true;
 			}
 		}
-		// Escape pauses only during play; timeScale 0 stops the game clock, and the unscaled wait
-		// in the level menu restores it to 1 before loading.
+		// Escape pauses only during play; timeScale 0 stops the game clock, and the level menu
+		// restores it to 1 before its scaled wait.
 		if (GameController.goggg2 <= 0 && GameController.goggg <= 0 && Input.GetKey(KeyCode.Escape) && !Exit_Pic.active)
 		{
 			if (PlayerPrefs.GetInt("Sound") == 0)

@@ -351,46 +351,46 @@ public class Menu0002 : MonoBehaviour
 		// link without an error.
 		if (matchOne == GameObject.Find("Menu_Start_001"))
 		{
-			// Each branch waits half a second for the click sound, then resets timeScale in case
-			// the pause menu froze it.
-			yield return new WaitForSeconds(0.5f);
+			// Each branch first resets timeScale in case the pause menu froze it, since the scaled
+			// wait would never end at 0, then waits half a second for the click sound.
 			Time.timeScale = 1f;
+			yield return new WaitForSeconds(0.5f);
 			Application.LoadLevel("006");
 		}
 		if (matchOne == GameObject.Find("Menu_Start_002"))
 		{
-			yield return new WaitForSeconds(0.5f);
 			Time.timeScale = 1f;
+			yield return new WaitForSeconds(0.5f);
 			Application.LoadLevel("007");
 		}
 		if (matchOne == GameObject.Find("Menu_Start_003"))
 		{
-			yield return new WaitForSeconds(0.5f);
 			Time.timeScale = 1f;
+			yield return new WaitForSeconds(0.5f);
 			Application.LoadLevel("008");
 		}
 		if (matchOne == GameObject.Find("Menu_Start_004"))
 		{
-			yield return new WaitForSeconds(0.5f);
 			Time.timeScale = 1f;
+			yield return new WaitForSeconds(0.5f);
 			Application.LoadLevel("009");
 		}
 		if (matchOne == GameObject.Find("Menu_Start_005"))
 		{
-			yield return new WaitForSeconds(0.5f);
 			Time.timeScale = 1f;
+			yield return new WaitForSeconds(0.5f);
 			Application.LoadLevel("010");
 		}
 		if (matchOne == GameObject.Find("Menu_UP"))
 		{
-			yield return new WaitForSeconds(0.5f);
 			Time.timeScale = 1f;
+			yield return new WaitForSeconds(0.5f);
 			Application.LoadLevel("0001");
 		}
 		if (matchOne == GameObject.Find("Menu_Next"))
 		{
-			yield return new WaitForSeconds(0.5f);
 			Time.timeScale = 1f;
+			yield return new WaitForSeconds(0.5f);
 			Application.LoadLevel("0003");
 		}
 	}

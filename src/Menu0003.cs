@@ -404,53 +404,53 @@ public class Menu0003 : MonoBehaviour
         // keep these exact names, and a hidden Start object can never match.
         if (matchOne == GameObject.Find("Menu_Start_001"))
         {
-            // The half-second delay gives the click sound time to play before the scene changes.
-            // The delay runs on scaled time.
-            yield return new WaitForSeconds(0.5f);
-            // timeScale carries over into the loaded scene, so it is reset to normal speed here.
+            // timeScale carries over into the loaded scene, so it is reset to normal speed here,
+            // before the delay, which runs on scaled time.
             Time.timeScale = 1;
+            // The half-second delay gives the click sound time to play before the scene changes.
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("011");
         }
 
         if (matchOne == GameObject.Find("Menu_Start_002"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("012");
         }
 
         if (matchOne == GameObject.Find("Menu_Start_003"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("013");
         }
 
         if (matchOne == GameObject.Find("Menu_Start_004"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("014");
         }
 
         if (matchOne == GameObject.Find("Menu_Start_005"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("015");
         }
 
         if (matchOne == GameObject.Find("Menu_UP"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("0002");
         }
 
         if (matchOne == GameObject.Find("Menu_Next"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("0004");
         }
 

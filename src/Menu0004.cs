@@ -393,52 +393,53 @@ public class Menu0004 : MonoBehaviour
         // Matching relies on exact object names. GameObject.Find returns only active objects.
         if (matchOne == GameObject.Find("Menu_Start_001"))
         {
-            // The delay lets the click sound play. It counts scaled time.
-            yield return new WaitForSeconds(0.5f);
-            // Reset because timeScale persists into the next scene.
+            // Reset because timeScale persists into the next scene, and first because the delay
+            // counts scaled time.
             Time.timeScale = 1;
+            // The delay lets the click sound play.
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("016");
         }
 
         if (matchOne == GameObject.Find("Menu_Start_002"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("017");
         }
 
         if (matchOne == GameObject.Find("Menu_Start_003"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("018");
         }
 
         if (matchOne == GameObject.Find("Menu_Start_004"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("019");
         }
 
         if (matchOne == GameObject.Find("Menu_Start_005"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("020");
         }
 
         if (matchOne == GameObject.Find("Menu_UP"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("0003");
         }
 
         if (matchOne == GameObject.Find("Menu_Next"))
         {
-            yield return new WaitForSeconds(0.5f);
             Time.timeScale = 1;
+            yield return new WaitForSeconds(0.5f);
             Application.LoadLevel("0005");
         }
     }

@@ -362,56 +362,56 @@ public class Menu0005 : MonoBehaviour
             if (matchOne == GameObject.Find ("Menu_Start_001"))
             {
 
+                // timeScale persists across scene loads, so it is reset to 1 before entering the
+                // next scene, and before the scaled wait, which would never end at 0.
+                Time.timeScale = 1;
                 // The half-second wait lets the click sound play before the scene is torn down by
                 // the load.
                 yield return new WaitForSeconds(0.5f);
-                // timeScale persists across scene loads, so it is reset to 1 before entering the
-                // next scene.
-                Time.timeScale = 1;
                 Application.LoadLevel("021");
             }
             if (matchOne == GameObject.Find ("Menu_Start_002"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 Application.LoadLevel("022");
             }
             if (matchOne == GameObject.Find ("Menu_Start_003"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 Application.LoadLevel("023");
             }
             if (matchOne == GameObject.Find ("Menu_Start_004"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 Application.LoadLevel("024");
             }
             if (matchOne == GameObject.Find ("Menu_Start_005"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 Application.LoadLevel("025");
             }
 
             if (matchOne == GameObject.Find ("Menu_UP"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 // Previous page. This assumes "0004" is the scene for the page before this one.
                 Application.LoadLevel("0004");
             }
              if (matchOne == GameObject.Find ("Menu_Next"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 // Next page, handled by Menu0006.
                 Application.LoadLevel("0006");
             }

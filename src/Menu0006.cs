@@ -304,47 +304,48 @@ public class Menu0006 : MonoBehaviour
             if (matchOne == GameObject.Find ("Menu_Start_001"))
             {
 
+                // timeScale survives scene loads, so it is reset to 1 first; the scaled delay would
+                // never end at 0.
+                Time.timeScale = 1;
                 // The delay gives the click sound time to play before the scene load.
                 yield return new WaitForSeconds(0.5f);
-                // timeScale survives scene loads, so it is reset to 1 first.
-                Time.timeScale = 1;
                 Application.LoadLevel("026");
             }
             if (matchOne == GameObject.Find ("Menu_Start_002"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 Application.LoadLevel("027");
             }
             if (matchOne == GameObject.Find ("Menu_Start_003"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 Application.LoadLevel("028");
             }
             if (matchOne == GameObject.Find ("Menu_Start_004"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 Application.LoadLevel("029");
             }
 
             if (matchOne == GameObject.Find ("Menu_UP"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 // Back to the previous page, the one driven by Menu0005.
                 Application.LoadLevel("0005");
             }
              if (matchOne == GameObject.Find ("Menu_Next"))
             {
 
-                yield return new WaitForSeconds(0.5f);
                 Time.timeScale = 1;
+                yield return new WaitForSeconds(0.5f);
                 // The next-page button leads to scene "0001".
                 Application.LoadLevel("0001");
             }

@@ -193,73 +193,74 @@ public class MenuController : MonoBehaviour
                 
 if (matchOne== GameObject.Find("Menu_Start_001"))
   {
+   // Resets timeScale because a paused scale of 0 would otherwise carry into the loaded level,
+   // and first, because the scaled wait below would never end at 0.
+   Time.timeScale = 1;
    // The half-second wait lets the click sound play before the scene changes.
    yield return new WaitForSeconds(0.5F);
-   // Resets timeScale because a paused scale of 0 would otherwise carry into the loaded level.
-   Time.timeScale = 1;
    Application.LoadLevel("001");
   }
 
 if (matchOne== GameObject.Find("Menu_Start_002"))
   {
-   yield return new WaitForSeconds(0.5F);
    Time.timeScale = 1;
+   yield return new WaitForSeconds(0.5F);
    Application.LoadLevel("002");
   }
 
 if (matchOne== GameObject.Find("Menu_Start_003"))
   {
-   yield return new WaitForSeconds(0.5F);
    Time.timeScale = 1;
+   yield return new WaitForSeconds(0.5F);
    Application.LoadLevel("003");
   }
 
 if (matchOne== GameObject.Find("Menu_Start_004"))
   {
-   yield return new WaitForSeconds(0.5F);
    Time.timeScale = 1;
+   yield return new WaitForSeconds(0.5F);
    Application.LoadLevel("004");
   }
 
 if (matchOne== GameObject.Find("Menu_Start_005"))
   {
-   yield return new WaitForSeconds(0.5F);
    Time.timeScale = 1;
+   yield return new WaitForSeconds(0.5F);
    Application.LoadLevel("005");
   }
 
 if (matchOne== GameObject.Find("Menu_Start_006"))
   {
-   yield return new WaitForSeconds(0.5F);
    Time.timeScale = 1;
+   yield return new WaitForSeconds(0.5F);
    Application.LoadLevel("006");
   }
 
 if (matchOne== GameObject.Find("Menu_Start_007"))
   {
-   yield return new WaitForSeconds(0.5F);
    Time.timeScale = 1;
+   yield return new WaitForSeconds(0.5F);
    Application.LoadLevel("007");
   }
 
 if (matchOne== GameObject.Find("Menu_Start_008"))
   {
-   yield return new WaitForSeconds(0.5F);
    Time.timeScale = 1;
+   yield return new WaitForSeconds(0.5F);
    Application.LoadLevel("008");
   }
 
 if (matchOne== GameObject.Find("Menu_Start_009"))
   {
-   yield return new WaitForSeconds(0.5F);
    Time.timeScale = 1;
+   yield return new WaitForSeconds(0.5F);
    Application.LoadLevel("009");
   }
 
 if (matchOne== GameObject.Find("Menu_Start_010"))
   {
-   yield return new WaitForSeconds(0.5F);
    Time.timeScale = 1;
+   yield return new WaitForSeconds(0.5F);
    Application.LoadLevel("010");
   }
 }

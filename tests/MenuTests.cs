@@ -7,8 +7,10 @@ public class MenuTests : Play
 	[Fact]
 	public void ChooseALevelOnPage0001()
 	{
-		Start("0001", ("Lv03Store3", 1));
-		Do("wait 0.1");
+		// Menu, GameOn, then Escape in the frame that Menu's wait ends: page 0001 loads paused.
+		Start("001", ("Lv03Store3", 1));
+		Do("key Escape", "click 400 791", "click 400 562", "wait 0.96", "key Escape", "wait 0.1");
+		Assert.Equal(("0001", 0f), (Host.Scene, Time.timeScale));
 		Assert.True(Shown("Menu_Start_001") && Shown("Menu_StartNo_002") && Shown("Menu_Start_003") && Shown("Menu_StartNo_010"));
 		Assert.False(Shown("Menu_StartNo_001") || Shown("Menu_Start_002") || Shown("Menu_StartNo_003"));
 		Do("tap Menu_Start_003", "wait 0.4");
@@ -35,6 +37,8 @@ public class MenuTests : Play
 	[InlineData("0006", "26", "0005", "0001")]
 	public void ChooseALevelOnPages0002To0006(string page, string level, string up, string next)
 	{
+		// Still paused, as a level's pause can leave the clock.
+		Time.timeScale = 0f;
 		Start(page, ("Lv" + level + "Store3", 1), ("Lv" + level + "Store0", 80));
 		Do("wait 0.1");
 		Assert.True(Shown("Menu_Cat_001") && Shown("Menu_Start_001") && Shown("Menu_Star3_001"));
