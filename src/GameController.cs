@@ -44,7 +44,7 @@ public class GameController : MonoBehaviour
 
 	public GUIStyle guiStyle;
 
-	private bool ginger_open;
+	private bool boardCleared;
 
 	public string text;
 
@@ -60,15 +60,15 @@ public class GameController : MonoBehaviour
 
 	public float Pic_z;
 
-	private int aaaa;
+	private int rating;
 
-	private int cccc;
-
-	[NonSerialized]
-	public static int goggg;
+	private int finalScore;
 
 	[NonSerialized]
-	public static int goggg2;
+	public static int clearedFrames;
+
+	[NonSerialized]
+	public static int timeUpFrames;
 
 	public GUISkin ST;
 
@@ -168,8 +168,8 @@ public class GameController : MonoBehaviour
 	{
 		// The statics count frames since clearing or failing; GuiController shows its end screens
 		// once they reach 1, so they must reset per level.
-		goggg = 0;
-		goggg2 = 0;
+		clearedFrames = 0;
+		timeUpFrames = 0;
 		Camera.main.transform.position = new Vector3(Camera_x, Camera_y, Camera_z);
 		GameObject.Find("Pic").transform.position = new Vector3(Pic_x, Pic_y, Pic_z);
 		for (int i = 0; i < numberOfTiles; i++)
@@ -204,36 +204,36 @@ public class GameController : MonoBehaviour
 				}
 			}
 		}
-		// Runs every frame once the board is cleared, so the saves repeat; goggg counts those
-		// frames and limits the clear sound to the first.
-		if (ginger_open == flag)
+		// Runs every frame once the board is cleared, so the saves repeat; clearedFrames counts
+		// those frames and limits the clear sound to the first.
+		if (boardCleared == flag)
 		{
 			// Integer division: 1200 points gives 12 * 2 = 24.
 			int pairBonus = scoreInt / 100 * 2;
 			int bestRating = PlayerPrefs.GetInt(Lv00Store0);
 			// Star rating as a percentage of startTime. Example: bonus 24, 36 s left, startTime
 			// 120 gives (24 + 36) * 100 / 120 = 50. A startTime of 0 divides by zero.
-			aaaa = ((pairBonus + guiTime) * 100) / startTime;
+			rating = ((pairBonus + guiTime) * 100) / startTime;
 			// Example: 1200 points with 36 s left gives 1200 + 360 = 1560.
-			cccc = scoreInt + (guiTime * 10);
-			PlayerPrefs.SetInt(Lv00Store1, cccc);
-			PlayerPrefs.SetInt(Lv00Store2, aaaa);
+			finalScore = scoreInt + (guiTime * 10);
+			PlayerPrefs.SetInt(Lv00Store1, finalScore);
+			PlayerPrefs.SetInt(Lv00Store2, rating);
 			// Setting the Store3 key to 1 is what the level menu reads as unlocked.
 			PlayerPrefs.SetInt(Lv00Store3, 1);
 			// Only the rating key is kept as a best; score and last rating are overwritten each
 			// time.
-			if (aaaa >= bestRating)
+			if (rating >= bestRating)
 			{
-				PlayerPrefs.SetInt(Lv00Store0, aaaa);
+				PlayerPrefs.SetInt(Lv00Store0, rating);
 			}
-			Update2();
-			goggg++;
+			PlayClearanceSound();
+			clearedFrames++;
 		}
 	}
 
-	public virtual void Update2()
+	public virtual void PlayClearanceSound()
 	{
-		if (PlayerPrefs.GetInt("Sound") == 0 && goggg == 0)
+		if (PlayerPrefs.GetInt("Sound") == 0 && clearedFrames == 0)
 		{
 			UnityEngine.Object.Instantiate(Sound_Clearance, transform.position, transform.rotation);
 		}
@@ -259,20 +259,20 @@ public class GameController : MonoBehaviour
 		txtMinutes = roundedSeconds / 60;
 		text = string.Format("{0}:{1:00}", txtMinutes, txtSeconds);
 		GUI.Label(new Rect((float)(Screen.width - 145), Screen.height - 27, 100f, 30f), Boo.Lang.Runtime.RuntimeServices.op_Addition("Time : ", text), guiStyle);
-		// Repeats each GUI call after time-out; goggg2 keeps the failure sound to the first call
-		// and shows the failure screen.
+		// Repeats each GUI call after time-out; timeUpFrames keeps the failure sound to the first
+		// call and shows the failure screen.
 		if (guiTime <= 0)
 		{
 			stopTimer = true;
 			canClick = false;
-			Update3();
-			goggg2++;
+			PlayFailureSound();
+			timeUpFrames++;
 		}
 	}
 
-	public virtual void Update3()
+	public virtual void PlayFailureSound()
 	{
-		if (PlayerPrefs.GetInt("Sound") == 0 && goggg2 == 0)
+		if (PlayerPrefs.GetInt("Sound") == 0 && timeUpFrames == 0)
 		{
 			UnityEngine.Object.Instantiate(Sound_Failure, transform.position, transform.rotation);
 		}
@@ -321,7 +321,7 @@ public class GameController : MonoBehaviour
 				numberOfTiles -= 2;
 				if (numberOfTiles == 0)
 				{
-					ginger_open = true;
+					boardCleared = true;
 				}
 			}
 			else

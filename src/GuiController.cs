@@ -5,9 +5,9 @@ using UnityEngine;
 [Serializable]
 public class GuiController : MonoBehaviour
 {
-	private int cccc;
+	private int finalScore;
 
-	private int aaaa;
+	private int rating;
 
 	public GUISkin Next;
 
@@ -54,7 +54,7 @@ public class GuiController : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// Failure screen: shown once GameController has counted at least one time-out frame.
-		if (GameController.goggg2 >= 1)
+		if (GameController.timeUpFrames >= 1)
 		{
 			GUI.skin = Next;
 			if (GUI.Button(new Rect((float)(Screen.width / 2 - 97), (float)(Screen.height / 2 + 105), 194f, 82f), string.Empty))
@@ -68,11 +68,11 @@ public class GuiController : MonoBehaviour
 			Over_Level.active = true;
 			Over_Pic.active = true;
 		}
-		if (GameController.goggg >= 1)
+		if (GameController.clearedFrames >= 1)
 		{
-			cccc = PlayerPrefs.GetInt(Lv00Store1);
-			aaaa = PlayerPrefs.GetInt(Lv00Store2);
-			GUI.Label(new Rect((float)(Screen.width / 2 - 22), (float)(Screen.height / 2 + 48), 1000f, 50f), cccc.ToString(), guiStyle);
+			finalScore = PlayerPrefs.GetInt(Lv00Store1);
+			rating = PlayerPrefs.GetInt(Lv00Store2);
+			GUI.Label(new Rect((float)(Screen.width / 2 - 22), (float)(Screen.height / 2 + 48), 1000f, 50f), finalScore.ToString(), guiStyle);
 			GUI.skin = Next;
 			// Same rect as the failure button, so both lead back to the menu scene.
 			if (GUI.Button(new Rect((float)(Screen.width / 2 - 97), (float)(Screen.height / 2 + 105), 194f, 82f), string.Empty))
@@ -86,22 +86,22 @@ public class GuiController : MonoBehaviour
 			Clearance.active = true;
 			Level.active = true;
 			// Thresholds 75 and 50 split the stored rating into three, two or one star.
-			if (aaaa >= 75)
+			if (rating >= 75)
 			{
 				Star003.active = true;
 			}
-			if (aaaa < 75 && aaaa >= 50)
+			if (rating < 75 && rating >= 50)
 			{
 				Star002.active = true;
 			}
-			if (aaaa < 50)
+			if (rating < 50)
 			{
 				Star001.active = true;
 			}
 		}
 		// Escape pauses only during play; timeScale 0 stops the game clock, and the level menu
 		// restores it to 1 before its scaled wait.
-		if (GameController.goggg2 <= 0 && GameController.goggg <= 0 && Input.GetKey(KeyCode.Escape) && !Exit_Pic.active)
+		if (GameController.timeUpFrames <= 0 && GameController.clearedFrames <= 0 && Input.GetKey(KeyCode.Escape) && !Exit_Pic.active)
 		{
 			if (PlayerPrefs.GetInt("Sound") == 0)
 			{
