@@ -11,9 +11,9 @@ public class 主選單關卡判斷 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
    {
-   StartCoroutine(gogogo());
+   StartCoroutine(LoadFurthestPage());
   	}
-	public virtual IEnumerator gogogo()
+	public virtual IEnumerator LoadFurthestPage()
 	{
 	yield return new WaitForSeconds(3);
    // Checks the highest chapter first: progress of 26, 21, 16, 11 or 6 picks scenes 0006 down to
@@ -24,10 +24,10 @@ public class 主選單關卡判斷 : MonoBehaviour
    }
    if(PlayerPrefs.GetInt("Lv26Store3") != 1)
    { 
-	   gogogo2();
+	   LoadPage0005OrBelow();
    }
 	}
-	public virtual void gogogo2()
+	public virtual void LoadPage0005OrBelow()
 	{
    if(PlayerPrefs.GetInt("Lv21Store3") == 1)
    { 
@@ -35,10 +35,10 @@ public class 主選單關卡判斷 : MonoBehaviour
    }
    if(PlayerPrefs.GetInt("Lv21Store3") != 1)
    { 
-	   gogogo3();
+	   LoadPage0004OrBelow();
    }
    }
-   public virtual void gogogo3()
+   public virtual void LoadPage0004OrBelow()
    {
    if(PlayerPrefs.GetInt("Lv16Store3") == 1)
    { 
@@ -46,11 +46,11 @@ public class 主選單關卡判斷 : MonoBehaviour
    }
    if(PlayerPrefs.GetInt("Lv16Store3") != 1)
    { 
-	   gogogo4();
+	   LoadPage0003OrBelow();
    }
     }
     
-   public virtual void gogogo4()
+   public virtual void LoadPage0003OrBelow()
    {
 	   if(PlayerPrefs.GetInt("Lv11Store3") == 1)
    { 
@@ -58,11 +58,11 @@ public class 主選單關卡判斷 : MonoBehaviour
    }
        if(PlayerPrefs.GetInt("Lv11Store3") != 1)
    { 
-	   gogogo5();
+	   LoadPage0002OrBelow();
    }
     }
     
-    public virtual void gogogo5()
+    public virtual void LoadPage0002OrBelow()
    {
        if(PlayerPrefs.GetInt("Lv06Store3") == 1)
    { 
