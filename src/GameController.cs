@@ -180,10 +180,9 @@ public class GameController : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Clicks are ignored while a pair is resolving, after time runs out, and while the pause
 		// picture is shown.
-		if (canClick == flag && !Exit_Pic.active && Input.GetMouseButtonDown(0))
+		if (canClick && !Exit_Pic.active && Input.GetMouseButtonDown(0))
 		{
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hit, float.PositiveInfinity))
@@ -206,7 +205,7 @@ public class GameController : MonoBehaviour
 		}
 		// Runs every frame once the board is cleared, so the saves repeat; clearedFrames counts
 		// those frames and limits the clear sound to the first.
-		if (boardCleared == flag)
+		if (boardCleared)
 		{
 			// Integer division: 1200 points gives 12 * 2 = 24.
 			int pairBonus = scoreInt / 100 * 2;
@@ -242,7 +241,7 @@ public class GameController : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = ST;
-		if (GUI.Button(new Rect(0f * m_fScaleWidth, (float)Screen.height - 76.5f * m_fScaleHeight, 800f * m_fScaleWidth, 77f * m_fScaleHeight), string.Empty))
+		if (GUI.Button(new Rect(0f * m_fScaleWidth, Screen.height - 76.5f * m_fScaleHeight, m_fScreenWidth * m_fScaleWidth, 77f * m_fScaleHeight), string.Empty))
 		{
 		}
 		scoreTxt = scoreInt.ToString();
@@ -252,13 +251,13 @@ public class GameController : MonoBehaviour
 		if (!stopTimer && 0 != numberOfTiles)
 		{
 			// Cast truncates toward zero, so 0.9 s left already reads 0 and ends the round.
-			guiTime = (int)((float)startTime - Time.timeSinceLevelLoad);
+			guiTime = (int)(startTime - Time.timeSinceLevelLoad);
 		}
-		roundedSeconds = Mathf.CeilToInt((float)guiTime);
+		roundedSeconds = Mathf.CeilToInt(guiTime);
 		txtSeconds = roundedSeconds % 60;
 		txtMinutes = roundedSeconds / 60;
 		text = string.Format("{0}:{1:00}", txtMinutes, txtSeconds);
-		GUI.Label(new Rect((float)(Screen.width - 145), Screen.height - 27, 100f, 30f), Boo.Lang.Runtime.RuntimeServices.op_Addition("Time : ", text), guiStyle);
+		GUI.Label(new Rect(Screen.width - 145, Screen.height - 27, 100f, 30f), Boo.Lang.Runtime.RuntimeServices.op_Addition("Time : ", text), guiStyle);
 		// Repeats each GUI call after time-out; timeUpFrames keeps the failure sound to the first
 		// call and shows the failure screen.
 		if (guiTime <= 0)
@@ -286,7 +285,7 @@ public class GameController : MonoBehaviour
 		if (matchOne != null)
 		{
 			// Tiles pair up by the name text before the first underscore.
-			tName1 = (UnityScript.Lang.Array)tileName1.Split(new char[] { "_"[0] });
+			tName1 = (UnityScript.Lang.Array)tileName1.Split(new char[] { '_' });
 			matchOne.transform.animation.Play("tileReveal");
 		}
 	}
@@ -300,7 +299,7 @@ public class GameController : MonoBehaviour
 		{
 			if (matchTwo != null)
 			{
-				tName2 = (UnityScript.Lang.Array)tileName2.Split(new char[] { "_"[0] });
+				tName2 = (UnityScript.Lang.Array)tileName2.Split(new char[] { '_' });
 				matchTwo.transform.animation.Play("tileReveal");
 			}
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(tName1[0], tName2[0]))

@@ -57,7 +57,7 @@ public class GuiController : MonoBehaviour
 		if (GameController.timeUpFrames >= 1)
 		{
 			GUI.skin = Next;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 97), (float)(Screen.height / 2 + 105), 194f, 82f), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2 - 97, Screen.height / 2 + 105, 194f, 82f), string.Empty))
 			{
 				if (PlayerPrefs.GetInt("Sound") == 0)
 				{
@@ -72,10 +72,10 @@ public class GuiController : MonoBehaviour
 		{
 			finalScore = PlayerPrefs.GetInt(Lv00Store1);
 			rating = PlayerPrefs.GetInt(Lv00Store2);
-			GUI.Label(new Rect((float)(Screen.width / 2 - 22), (float)(Screen.height / 2 + 48), 1000f, 50f), finalScore.ToString(), guiStyle);
+			GUI.Label(new Rect(Screen.width / 2 - 22, Screen.height / 2 + 48, 1000f, 50f), finalScore.ToString(), guiStyle);
 			GUI.skin = Next;
 			// Same rect as the failure button, so both lead back to the menu scene.
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 97), (float)(Screen.height / 2 + 105), 194f, 82f), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2 - 97, Screen.height / 2 + 105, 194f, 82f), string.Empty))
 			{
 				if (PlayerPrefs.GetInt("Sound") == 0)
 				{
